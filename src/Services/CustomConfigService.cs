@@ -571,7 +571,8 @@ namespace AnywhereWinUI.Services
         /// Throws InvalidOperationException when the file is missing or empty or is not a valid
         /// JSON object. Session flags are set before the bridge decision. Without CustomBridgeGui,
         /// the raw text is returned unchanged, the ready port falls back to 0, the system proxy is
-        /// always skipped and the API secret is cleared.
+        /// always skipped and the API secret is cleared. With it, the secret of the controller the
+        /// config ends up with becomes the session's API secret.
         /// </summary>
         public static async Task<string> BuildRuntimeConfigAsync(PersistedNode node)
         {
@@ -704,6 +705,7 @@ namespace AnywhereWinUI.Services
                 ?? summary.AnyListenPort
                 ?? 9090;
             session.ActiveCustomSkipSystemProxy = summary.LocalHttpPort == null;
+            session.ClashApiSecret = secret;
 
             // The extra 512 bytes leave room for the injected clash_api and services objects.
             var buffer = new ArrayBufferWriter<byte>(Math.Max(1024, rawText.Length + 512));
