@@ -390,8 +390,10 @@ class ProxyHandler(socketserver.BaseRequestHandler):
             client.sendall(b"HTTP/1.1 403 Forbidden\r\nConnection: close\r\n\r\n")
             return
         try:
-            upstream = socket.create_connection((ip or host, port), timeout=10)
+            # A name is dialled by name, so every address it resolves to is tried.
+            upstream = socket.create_connection((host, port), timeout=10)
             upstream.settimeout(None)
+            conn["ip"] = upstream.getpeername()[0]
         except OSError as e:
             engine.log("ERROR", f"connection to {conn['target']} failed: {e}")
             client.sendall(b"HTTP/1.1 502 Bad Gateway\r\nConnection: close\r\n\r\n")
