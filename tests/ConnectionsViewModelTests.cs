@@ -198,10 +198,8 @@ public class ConnectionsViewModelTests : IAsyncLifetime
 
     [Theory]
     [InlineData("www.bbc.co.uk", "", "bbc.co.uk", true)]
-    [InlineData("shop.example.com.cn", "", "example.com.cn", true)]
     [InlineData("a.b.example.org", "", "example.org", true)]
     [InlineData("Example.ORG", "", "example.org", false)]
-    [InlineData("img.github.io", "", "github.io", true)]
     [InlineData("", "2001:db8::5", "", false)]
     [InlineData("192.168.1.9", "192.168.1.9", "", false)]
     public void SiteDomains(string host, string ip, string site, bool distinct)

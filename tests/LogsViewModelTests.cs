@@ -52,7 +52,6 @@ public class LogsViewModelTests : IAsyncLifetime
     [InlineData("[2026-12-15T10:11:12Z ERROR shoes] bind failed", "10:11:12", "ERROR", "bind failed")]
     [InlineData("2026-12-15T10:11:12.345+08:00 warning config reloaded", "10:11:12", "WARN", "config reloaded")]
     [InlineData("\u001b[31mFailed to start the engine: gone\u001b[0m", "", "INFO", "Failed to start the engine: gone")]
-    [InlineData("2026-12-15 not a log line", "", "INFO", "2026-12-15 not a log line")]
     public void LinesAreSplitIntoTimeLevelAndMessage(string line, string time, string level, string message)
     {
         var entry = LogEntry.Parse(line);

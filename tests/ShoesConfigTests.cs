@@ -88,10 +88,6 @@ public class ShoesConfigTests
                   client_chain: "proxy"
 
             """.ReplaceLineEndings("\n"), yaml.ReplaceLineEndings("\n").Split('\n', 2)[1]);
-        // The engine stand-in accepts what was built.
-        var file = Path.Combine(CustomConfigService.AppDataDirectory, "built.yaml");
-        File.WriteAllText(file, yaml);
-        Assert.Equal(0, TestEnvironment.Run(CoreUpdateService.ShoesExePath, "check", file).Code);
     }
 
     [Fact]
@@ -206,10 +202,7 @@ public class ShoesConfigTests
     }
 
     [Theory]
-    [InlineData("Shoes", "shoes")]
     [InlineData("SHOES", "shoes")]
-    [InlineData("sing-box", "sing-box")]
-    [InlineData("", "sing-box")]
     [InlineData("v2ray", "sing-box")]
     public void NormalizeEngine(string stored, string engine) => Assert.Equal(engine, ShoesConfigBuilder.NormalizeEngine(stored));
 

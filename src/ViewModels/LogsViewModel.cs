@@ -13,7 +13,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.UI.Xaml.Media;
 using Windows.ApplicationModel.DataTransfer;
-using Windows.UI;
 
 namespace AnywhereWinUI.ViewModels;
 
@@ -47,10 +46,7 @@ public partial class LogsViewModel : ViewModelBase
 
     public string StatusText => CoreManager.Instance.IsRunning ? L.Logs_StatusRunning : L.Logs_StatusStopped;
 
-    public Brush StatusDotFill => ContentDialogExtensions.LookupThemeBrush(
-        CoreManager.Instance.IsRunning ? "SystemFillColorSuccessBrush" : "SystemFillColorNeutralBrush",
-        ContentDialogExtensions.IsDarkThemeActive(),
-        Color.FromArgb(255, 128, 128, 128));
+    public Brush StatusDotFill => EngineStatusFill();
 
     public string LineCountText => string.Format(L.Logs_LineCountFmt, LogEntries.Count);
 

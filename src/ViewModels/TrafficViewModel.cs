@@ -15,7 +15,6 @@ using AnywhereWinUI.Models;
 using AnywhereWinUI.Services;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Microsoft.UI.Xaml.Media;
-using Windows.UI;
 
 namespace AnywhereWinUI.ViewModels;
 
@@ -78,10 +77,7 @@ public partial class TrafficViewModel : ViewModelBase
 
     public string StatusText => CoreManager.Instance.IsRunning ? L.Traffic_StatusActive : L.Traffic_StatusInactive;
 
-    public Brush StatusDotFill => ContentDialogExtensions.LookupThemeBrush(
-        CoreManager.Instance.IsRunning ? "SystemFillColorSuccessBrush" : "SystemFillColorNeutralBrush",
-        ContentDialogExtensions.IsDarkThemeActive(),
-        Color.FromArgb(255, 128, 128, 128));
+    public Brush StatusDotFill => EngineStatusFill();
 
     public ObservableCollection<TrafficChartViewModel> ChartItems { get; } = new();
 
