@@ -56,6 +56,8 @@ public partial class ConnectionItem : ObservableObject
     public string SiteDomain { get; }
     public bool HasDistinctSubdomain => !string.IsNullOrEmpty(SiteDomain) && !string.Equals(RawHost, SiteDomain, StringComparison.OrdinalIgnoreCase);
     public bool HasProcess => !string.IsNullOrEmpty(ProcessName);
+    /// <summary>The app it counts under in the ranking, filter and topology.</summary>
+    public string AppName => HasProcess ? ProcessName : L.Conn_UnknownApp;
 
     public long TotalBytes { get; private set; }
     public long RateBytes { get; private set; }

@@ -101,7 +101,7 @@ public partial class ConnectionsViewModel : ViewModelBase
     public void ToggleAppFilter(string name)
         => SelectedAppFilter = string.Equals(SelectedAppFilter, name, StringComparison.OrdinalIgnoreCase) ? null : name;
 
-    partial void OnSearchTextChanged(string value) => RefreshViews();
+    partial void OnSearchTextChanged(string value) => ShowList(Visible());
 
     partial void OnSelectedAppFilterChanged(string? value) => RefreshViews();
 
@@ -174,18 +174,24 @@ public partial class ConnectionsViewModel : ViewModelBase
         RefreshViews();
     }
 
-    private string AppNameOf(ConnectionItem connection) => connection.HasProcess ? connection.ProcessName : L.Conn_UnknownApp;
+    private List<ConnectionItem> Visible() => _live.Values.Where(c => !_cleared.Contains(c.Id)).ToList();
 
     private void RefreshViews()
     {
-        var visible = _live.Values.Where(c => !_cleared.Contains(c.Id)).ToList();
+        var visible = Visible();
         RefreshRankings(visible);
         _topology.Update(visible);
+        ShowList(visible);
+    }
 
+    /// <summary>The list shown: the visible connections the app filter and search text let through, newest first.</summary>
+    private void ShowList(List<ConnectionItem> visible)
+    {
+        var search = SearchText.Trim();
         var shown = visible
-            .Where(c => !HasAppFilter || string.Equals(AppNameOf(c), SelectedAppFilter, StringComparison.OrdinalIgnoreCase))
-            .Where(c => string.IsNullOrWhiteSpace(SearchText) ||
-                        new[] { c.Host, c.ProcessName, c.Rule, c.Node }.Any(t => t.Contains(SearchText.Trim(), StringComparison.OrdinalIgnoreCase)))
+            .Where(c => !HasAppFilter || string.Equals(c.AppName, SelectedAppFilter, StringComparison.OrdinalIgnoreCase))
+            .Where(c => search.Length == 0 ||
+                        new[] { c.Host, c.ProcessName, c.Rule, c.Node }.Any(t => t.Contains(search, StringComparison.OrdinalIgnoreCase)))
             .OrderByDescending(c => c.Start)
             .ToList();
         Sync(Connections, shown);
@@ -193,7 +199,7 @@ public partial class ConnectionsViewModel : ViewModelBase
 
     private void RefreshRankings(List<ConnectionItem> visible)
     {
-        var groups = visible.GroupBy(AppNameOf).ToList();
+        var groups = visible.GroupBy(c => c.AppName).ToList();
         var grandTotal = visible.Sum(c => c.TotalBytes);
         foreach (var name in _apps.Keys.Except(groups.Select(g => g.Key)).ToList()) _apps.Remove(name);
 

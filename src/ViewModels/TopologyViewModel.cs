@@ -26,7 +26,7 @@ public sealed class TopologyViewModel
     public void Update(IReadOnlyCollection<ConnectionItem> connections)
     {
         var apps = connections
-            .GroupBy(c => c.HasProcess ? c.ProcessName : L.Conn_UnknownApp)
+            .GroupBy(c => c.AppName)
             .Select(g => (Name: g.Key, Items: g.ToList(), Total: g.Sum(c => c.TotalBytes)))
             .OrderByDescending(a => a.Total).ThenBy(a => a.Name, StringComparer.OrdinalIgnoreCase)
             .ToList();
