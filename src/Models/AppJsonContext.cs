@@ -106,6 +106,7 @@ public partial class AppJsonContext : JsonSerializerContext
                 ObjectWithParameterizedConstructorCreator = null,
                 PropertyMetadataInitializer = _ => PersistedSubscriptionPropInit(options),
                 ConstructorParameterMetadataInitializer = null,
+                ConstructorAttributeProviderFactory = () => typeof(PersistedSubscription).GetConstructor(InstanceMemberBindingFlags, null, Array.Empty<Type>(), null),
                 SerializeHandler = PersistedSubscriptionSerializeHandler
             };
             jsonTypeInfo = JsonMetadataServices.CreateObjectInfo(options, objectInfo);
@@ -127,8 +128,9 @@ public partial class AppJsonContext : JsonSerializerContext
     private static JsonPropertyInfo[] PersistedSubscriptionPropInit(JsonSerializerOptions options)
     {
         JsonPropertyInfo[] props = new JsonPropertyInfo[7];
-        // Each string member is described the same way: a static cast-and-get lambda and a setter
-        // that assigns the read value.
+        // Each string member is described the same way: a static cast-and-get lambda, a setter
+        // that assigns the read value, and a reflection lookup that finds the property's
+        // attributes by name and type.
         var info0 = new JsonPropertyInfoValues<string>
         {
             IsProperty = true,
@@ -144,8 +146,14 @@ public partial class AppJsonContext : JsonSerializerContext
             NumberHandling = null,
             PropertyName = "Id",
             JsonPropertyName = null,
+            AttributeProviderFactory = static () => typeof(PersistedSubscription).GetProperty("Id", InstanceMemberBindingFlags, null, typeof(string), Type.EmptyTypes, null)
         };
         props[0] = JsonMetadataServices.CreatePropertyInfo(options, info0);
+        // Declaring the getter and setter non-nullable makes a null Id fail during writing or
+        // reading when the options respect nullable annotations; otherwise these flags change
+        // nothing.
+        props[0].IsGetNullable = false;
+        props[0].IsSetNullable = false;
         var info1 = new JsonPropertyInfoValues<string>
         {
             IsProperty = true,
@@ -161,8 +169,11 @@ public partial class AppJsonContext : JsonSerializerContext
             NumberHandling = null,
             PropertyName = "Name",
             JsonPropertyName = null,
+            AttributeProviderFactory = static () => typeof(PersistedSubscription).GetProperty("Name", InstanceMemberBindingFlags, null, typeof(string), Type.EmptyTypes, null)
         };
         props[1] = JsonMetadataServices.CreatePropertyInfo(options, info1);
+        props[1].IsGetNullable = false;
+        props[1].IsSetNullable = false;
         var info2 = new JsonPropertyInfoValues<string>
         {
             IsProperty = true,
@@ -178,8 +189,11 @@ public partial class AppJsonContext : JsonSerializerContext
             NumberHandling = null,
             PropertyName = "Url",
             JsonPropertyName = null,
+            AttributeProviderFactory = static () => typeof(PersistedSubscription).GetProperty("Url", InstanceMemberBindingFlags, null, typeof(string), Type.EmptyTypes, null)
         };
         props[2] = JsonMetadataServices.CreatePropertyInfo(options, info2);
+        props[2].IsGetNullable = false;
+        props[2].IsSetNullable = false;
         var info3 = new JsonPropertyInfoValues<string>
         {
             IsProperty = true,
@@ -195,8 +209,11 @@ public partial class AppJsonContext : JsonSerializerContext
             NumberHandling = null,
             PropertyName = "LastUpdated",
             JsonPropertyName = null,
+            AttributeProviderFactory = static () => typeof(PersistedSubscription).GetProperty("LastUpdated", InstanceMemberBindingFlags, null, typeof(string), Type.EmptyTypes, null)
         };
         props[3] = JsonMetadataServices.CreatePropertyInfo(options, info3);
+        props[3].IsGetNullable = false;
+        props[3].IsSetNullable = false;
         // The setter replaces the whole ExcludedNodeNames list with the one read from JSON rather
         // than adding items to the existing list.
         var info4 = new JsonPropertyInfoValues<List<string>>
@@ -214,8 +231,11 @@ public partial class AppJsonContext : JsonSerializerContext
             NumberHandling = null,
             PropertyName = "ExcludedNodeNames",
             JsonPropertyName = null,
+            AttributeProviderFactory = static () => typeof(PersistedSubscription).GetProperty("ExcludedNodeNames", InstanceMemberBindingFlags, null, typeof(List<string>), Type.EmptyTypes, null)
         };
         props[4] = JsonMetadataServices.CreatePropertyInfo(options, info4);
+        props[4].IsGetNullable = false;
+        props[4].IsSetNullable = false;
         // An ignored member needs only its name and type here. A JSON property named
         // ExcludedNodeCount is skipped on reading, so the value is always computed on the object
         // itself.
@@ -234,7 +254,10 @@ public partial class AppJsonContext : JsonSerializerContext
             NumberHandling = null,
             PropertyName = "ExcludedNodeCount",
             JsonPropertyName = null,
+            AttributeProviderFactory = static () => typeof(PersistedSubscription).GetProperty("ExcludedNodeCount", InstanceMemberBindingFlags, null, typeof(int), Type.EmptyTypes, null)
         };
+        // No nullability flags are set for the ignored members because they are never read or
+        // written.
         props[5] = JsonMetadataServices.CreatePropertyInfo(options, info5);
         // HasExcludedNodes is handled like ExcludedNodeCount: it is ignored in both directions and
         // has no accessors.
@@ -253,6 +276,7 @@ public partial class AppJsonContext : JsonSerializerContext
             NumberHandling = null,
             PropertyName = "HasExcludedNodes",
             JsonPropertyName = null,
+            AttributeProviderFactory = static () => typeof(PersistedSubscription).GetProperty("HasExcludedNodes", InstanceMemberBindingFlags, null, typeof(bool), Type.EmptyTypes, null)
         };
         props[6] = JsonMetadataServices.CreatePropertyInfo(options, info6);
         return props;
@@ -304,6 +328,7 @@ public partial class AppJsonContext : JsonSerializerContext
                 ObjectWithParameterizedConstructorCreator = null,
                 PropertyMetadataInitializer = _ => ProxySnapshotPropInit(options),
                 ConstructorParameterMetadataInitializer = null,
+                ConstructorAttributeProviderFactory = () => typeof(SystemProxyManager.ProxySnapshot).GetConstructor(InstanceMemberBindingFlags, null, Array.Empty<Type>(), null),
                 SerializeHandler = ProxySnapshotSerializeHandler
             };
             jsonTypeInfo = JsonMetadataServices.CreateObjectInfo(options, objectInfo);
