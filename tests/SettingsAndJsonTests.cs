@@ -19,7 +19,7 @@ public class SettingsAndJsonTests
     public void SettingsSurviveAReloadOfTheFile()
     {
         LocalSettingsHelper.SetValue("Port", 1080);
-        LocalSettingsHelper.SetValues(new Dictionary<string, object?> { ["Flag"] = true, ["Ratio"] = 0.5, ["Name"] = "x", ["Text"] = "true", ["Big"] = 3000000000L });
+        LocalSettingsHelper.SetValues(new Dictionary<string, object?> { ["Flag"] = true, ["Ratio"] = 0.5, ["Name"] = "x", ["Text"] = "true", ["Big"] = 3000000000L, ["Scale"] = 1.25f, ["Whole"] = 2f });
 
         ReloadSettings();
 
@@ -28,6 +28,8 @@ public class SettingsAndJsonTests
         Assert.True(LocalSettingsHelper.TryGetValue<bool>("Flag", out var flag) && flag);
         Assert.True(LocalSettingsHelper.TryGetValue<double>("Ratio", out var ratio) && ratio == 0.5);
         Assert.True(LocalSettingsHelper.TryGetValue<string>("Port", out var asText) && asText == "1080");
+        Assert.True(LocalSettingsHelper.TryGetValue<float>("Scale", out var scale) && scale == 1.25f);
+        Assert.True(LocalSettingsHelper.TryGetValue<float>("Whole", out var whole) && whole == 2f);
         Assert.True(LocalSettingsHelper.TryGetValue<bool>("Text", out var parsed) && parsed);
         Assert.False(LocalSettingsHelper.TryGetValue<int>("Big", out _));
         Assert.False(LocalSettingsHelper.TryGetValue<int>("Missing", out _));

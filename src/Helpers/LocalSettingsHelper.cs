@@ -257,6 +257,22 @@ public static class LocalSettingsHelper
                     return true;
                 }
             }
+
+            if (typeof(T) == typeof(float))
+            {
+                // A float saved as JSON reloads as double, or as long when it has no fraction.
+                if (raw is double d)
+                {
+                    value = (T)(object)(float)d;
+                    return true;
+                }
+
+                if (raw is long l)
+                {
+                    value = (T)(object)(float)l;
+                    return true;
+                }
+            }
         }
         catch
         {
