@@ -53,9 +53,10 @@ public static class ContentDialogExtensions
 			// Check root ThemeDictionaries first, then each merged dict.
 			if (resources.ThemeDictionaries is { } direct)
 			{
-				// For a light lookup, the Default section is used when no Light entry exists.
+				// The Default section is the dark theme: a dark lookup uses it when no Dark entry
+				// exists, as the merged-dictionary search below does.
 				if (TryReadBrushFromThemeDict(direct, wantDark ? "Dark" : "Light", key, out var brush) ||
-					(!wantDark && TryReadBrushFromThemeDict(direct, "Default", key, out brush)))
+					(wantDark && TryReadBrushFromThemeDict(direct, "Default", key, out brush)))
 				{
 					return brush;
 				}
