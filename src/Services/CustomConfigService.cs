@@ -521,11 +521,20 @@ namespace AnywhereWinUI.Services
                 var stderrTask = proc.StandardError.ReadToEndAsync(ct);
 
                 // The linked source fires after 8 seconds or on caller cancellation. Both cases
-                // land in the OperationCanceledException handler and report the timeout message.
+                // end the child and land in the OperationCanceledException handler, which reports
+                // the timeout message.
                 using var timeoutCts = CancellationTokenSource.CreateLinkedTokenSource(ct);
                 timeoutCts.CancelAfter(TimeSpan.FromSeconds(8));
 
-                await proc.WaitForExitAsync(timeoutCts.Token).ConfigureAwait(false);
+                try
+                {
+                    await proc.WaitForExitAsync(timeoutCts.Token).ConfigureAwait(false);
+                }
+                catch (OperationCanceledException)
+                {
+                    proc.Kill(entireProcessTree: true);
+                    throw;
+                }
 
                 var stdout = (await stdoutTask.ConfigureAwait(false)).Trim();
                 var stderr = (await stderrTask.ConfigureAwait(false)).Trim();
