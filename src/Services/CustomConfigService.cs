@@ -629,10 +629,11 @@ namespace AnywhereWinUI.Services
 
             var secret = string.Empty;
             var clashApi = experimental["clash_api"] as JsonObject;
-            var extCtrl = clashApi?["external_controller"]?.GetValue<string>();
+            // A non-string controller counts as missing, and a non-string secret as empty.
+            var extCtrl = (clashApi?["external_controller"] as JsonValue)?.TryGetValue<string>(out var ctrlText) == true ? ctrlText : null;
             if (clashApi != null && extCtrl != null && !string.IsNullOrWhiteSpace(extCtrl))
             {
-                secret = clashApi["secret"]?.GetValue<string>() ?? string.Empty;
+                secret = (clashApi["secret"] as JsonValue)?.TryGetValue<string>(out var secretText) == true ? secretText : string.Empty;
             }
             else
             {
