@@ -476,11 +476,11 @@ namespace AnywhereWinUI.Helpers
 
             // 清除 NavigationView 根级别 PaneOverlayGroup 的过渡。
             if (VisualTreeHelper.GetChildrenCount(_nav) > 0 &&
-                VisualTreeHelper.GetChild(_nav, 0) is FrameworkElement navRoot2)
+                VisualTreeHelper.GetChild(_nav, 0) is FrameworkElement navRoot)
             {
-                // navRoot2 is the NavigationView's own template root, separate from the SplitView
+                // navRoot is the NavigationView's own template root, separate from the SplitView
                 // root handled above.
-                foreach (var group in VisualStateManager.GetVisualStateGroups(navRoot2))
+                foreach (var group in VisualStateManager.GetVisualStateGroups(navRoot))
                 {
                     if (group.Name == "PaneOverlayGroup")
                         group.Transitions.Clear();
@@ -539,8 +539,8 @@ namespace AnywhereWinUI.Helpers
 
             // These two values are the start and end corner radius of the content clip below, 4 at
             // py = 0 and 8 at py = 1, the same radius UpdatePageCutout uses.
-            var pageRevealDelayExpr = (4f).ToString(CultureInfo.InvariantCulture);
-            var pageRevealFadeExpr = (8f).ToString(CultureInfo.InvariantCulture);
+            var clipRadiusStartExpr = (4f).ToString(CultureInfo.InvariantCulture);
+            var clipRadiusEndExpr = (8f).ToString(CultureInfo.InvariantCulture);
 
             // ——— 卡片表面：从按钮矩形插值到卡片（偏移 + 缩放）———
             if (_cardSurface is not null)
@@ -578,8 +578,8 @@ namespace AnywhereWinUI.Helpers
                 "Lerp(p.startSize.Y, p.cardSize.Y, Clamp(p.py, 0, 1)))");
             // Both corner axes follow py only, so the rounding tracks vertical progress.
             StartExpr(contentClipGeometry, "CornerRadius",
-                $"Vector2(Lerp({pageRevealDelayExpr}, {pageRevealFadeExpr}, Clamp(p.py, 0, 1)), " +
-                $"Lerp({pageRevealDelayExpr}, {pageRevealFadeExpr}, Clamp(p.py, 0, 1)))");
+                $"Vector2(Lerp({clipRadiusStartExpr}, {clipRadiusEndExpr}, Clamp(p.py, 0, 1)), " +
+                $"Lerp({clipRadiusStartExpr}, {clipRadiusEndExpr}, Clamp(p.py, 0, 1)))");
 
             // ——— MorphHost 整体的过冲缩放，以按钮中心为锚点 ———
             StartExpr(morphVisual, "CenterPoint", "p.anchor");
@@ -1012,9 +1012,9 @@ namespace AnywhereWinUI.Helpers
                     // Origin of _morphHost as seen from the page card, added to the cutout
                     // position in UpdatePageCutout; when _pageContentBorder is null, the earlier
                     // delta stays.
-                    var roundtrip = _morphHost.TransformToVisual(_pageContentBorder)
-                                              .TransformPoint(new Windows.Foundation.Point(0, 0));
-                    _pageDelta = new Vector2((float)roundtrip.X, (float)roundtrip.Y);
+                    var hostOrigin = _morphHost.TransformToVisual(_pageContentBorder)
+                                               .TransformPoint(new Windows.Foundation.Point(0, 0));
+                    _pageDelta = new Vector2((float)hostOrigin.X, (float)hostOrigin.Y);
                 }
                 catch { _pageDelta = Vector2.Zero; }
             }
