@@ -458,7 +458,6 @@ namespace AnywhereWinUI.Services
                     var destFile = System.IO.Path.Combine(AppDataDirectory, System.IO.Path.GetFileName(srcFile));
                     try
                     {
-                        var srcInfo = new System.IO.FileInfo(srcFile);
                         var dstInfo = new System.IO.FileInfo(destFile);
                         
                         if (!dstInfo.Exists || dstInfo.Length == 0)
