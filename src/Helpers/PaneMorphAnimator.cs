@@ -939,10 +939,10 @@ namespace AnywhereWinUI.Helpers
                 if (Math.Abs(dfx) < 1e-6) break;
                 u = Math.Clamp(u - fx / dfx, 0d, 1d);
             }
-            var ome = 1d - u;
+            var oneMinusU = 1d - u;
             // The Y control values are 0.0 and 1.0, so progress reduces to 3(1-u)u² + u³.
-            return (float)(3d * ome * ome * u * 0.0
-                         + 3d * ome * u * u * 1.0
+            return (float)(3d * oneMinusU * oneMinusU * u * 0.0
+                         + 3d * oneMinusU * u * u * 1.0
                          + u * u * u);
         }
 
